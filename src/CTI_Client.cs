@@ -19,8 +19,6 @@ using System.Net.Mail;
 using log4net;
 using Microsoft.Win32;
 using System.ServiceModel;
-using Hikari_Denwa_CTI_Client.ServiceReference1;
-using Hikari_Denwa_CTI_Client.ServiceReference_ctiServer;
 using System.Data.SqlServerCe;
 using MailKit.Net.Pop3;
 using MailKit.Net.Imap;
@@ -3857,7 +3855,7 @@ namespace Hikari_Denwa_CTI_Client
         }
 
         // 設定テーブルの内容を設定値に読み込む
-        private bool read_setting_from_DB()
+        internal bool read_setting_from_DB()
         {
             bool ret = false;
             SqlCeConnection cn = new SqlCeConnection(Properties.Settings.Default.App_Data);

@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Hikari_Denwa_CTI_Client
+{
+    static class Program
+    {
+        // 内部データベースのパス（CTI_Client と同じ場所）
+        internal static string InnerDB_Path
+        {
+            get { return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\AGRIMO.JP\ひかり電話ＣＴＩクライアント\hd_cti.sdf"; }
+        }
+
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイント（インストーラーが行っていた準備もここで行う）
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            log4net.Config.XmlConfigurator.Configure();
+            Prepare();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new CTI_Client());
+        }
+
+        internal static void Prepare()
+        {
+            // 旧バージョンのユーザー設定を引き継ぐ
+            if (!Properties.Settings.Default.IsUpgrated)
+            {
+                Properties.Settings.Default.Upgrade();
+                Properties.Settings.Default.IsUpgrated = true;
+                Properties.Settings.Default.Save();
+            }
+            if (String.IsNullOrEmpty(Properties.Settings.Default.App_Data))
+            {
+                Properties.Settings.Default.App_Data = "Data Source=" + InnerDB_Path;
+                Properties.Settings.Default.Save();
+            }
+
+            // 空の内部データベースを配置する
+            Directory.CreateDirectory(Path.GetDirectoryName(InnerDB_Path));
+            if (!File.Exists(InnerDB_Path))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hd_cti.sdf"), InnerDB_Path);
+            }
+
+            // データフォルダを作成する
+            string my_dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Hikari Denwa CTI Client";
+            foreach (string sub in new string[] { "picture", "tegaki", "gazoutemp", @"mail\INBOX", @"mail\INBOX.Sent", @"mail\INBOX.Sent Items", @"mail\INBOX_Sent", @"mail\INBOX_Sent Items", @"mail\Sent", @"mail\Sent Items", "db_backup", "pdf" })
+            {
+                Directory.CreateDirectory(my_dir + @"\" + sub);
+            }
+        }
+    }
+}

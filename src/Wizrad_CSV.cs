@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Hikari_Denwa_CTI_Client
+{
+    public partial class Wizrad_CSV : Form
+    {
+    }
+}
