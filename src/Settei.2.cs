@@ -420,12 +420,12 @@ namespace Hikari_Denwa_CTI_Client
         }
 
         /// <summary>
-        /// Index 0 is the IMAP account type. The separate IMAP account name fields are shown only
-        /// for the other account types.
+        /// Index 0 is the POP3 account type. The separate IMAP account name fields are shown only
+        /// for the other account type (IMAP4).
         /// </summary>
         private void Cmb_AccountKbn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            //IMAP4アカウントの区分が0:IMAPの場合
+            //アカウントの区分が0:POP3の場合
             if (Cmb_AccountKbn.SelectedIndex == 0)
             {
                 txt_imap_account.Visible = false;
@@ -452,7 +452,7 @@ namespace Hikari_Denwa_CTI_Client
 
         private void btn_stop_Click(object sender, EventArgs e)
         {
-            ((CTI_Client)Owner).StartSock();
+            ((CTI_Client)Owner).butStop_Click(sender, e);
         }
 
         private void btn_data_log_Click(object sender, EventArgs e)

@@ -81,6 +81,13 @@ namespace Hikari_Denwa_CTI_Client.Tests
             return dt;
         }
 
+        // CTIサーバーの代替（一時フォルダにデータベースとドキュメント）
+        public static global::CtiServer.CtiServer Server()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "cti_" + Guid.NewGuid().ToString("N"));
+            return new global::CtiServer.CtiServer(0, Path.Combine(dir, "data"), Path.Combine(dir, "docs"));
+        }
+
         // UI スレッドで実行し、例外はテストへ戻す
         public static void Ui(Action body)
         {
