@@ -153,6 +153,9 @@ namespace Hikari_Denwa_CTI_Client
                 {
                     return;
                 }
+                // メイン画面の接続先（再接続で使われる）
+                ((CTI_Client)Owner).textBoxIp.Text = S.cti_svr_addr;
+                ((CTI_Client)Owner).textBoxPortNo.Text = S.listen_port;
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
