@@ -3548,7 +3548,7 @@ namespace Hikari_Denwa_CTI_Client
                 }
                 catch (Exception ex)
                 {
-                    if (ex.Message.IndexOf("WSACancelBlockingCall") >= 0 && ex.Message.IndexOf("呼び出しに割り込まれました") >= 0)
+                    if (ex.Message.IndexOf("WSACancelBlockingCall") >= 0 && ex.Message.IndexOf("呼び出しに割り込まれました") >= 0 || ex.InnerException is ThreadAbortException)
                     {
                     }
                     else
