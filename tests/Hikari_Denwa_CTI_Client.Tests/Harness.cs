@@ -103,7 +103,7 @@ namespace Hikari_Denwa_CTI_Client.Tests
             if (error != null) throw new Exception(error.Message, error);
         }
 
-        // 新しく開いたモーダル画面（メッセージボックスを含む）に、順に応答する
+        // 新しく開いたモーダル画面（メッセージボックスを含む）に、順に応答する（同期処理の画面は自分で進む）
         public static System.Windows.Forms.Timer Answer(params Action<Form>[] steps)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
@@ -112,7 +112,7 @@ namespace Hikari_Denwa_CTI_Client.Tests
             timer.Tick += (s, e) =>
             {
                 if (queue.Count == 0) { timer.Stop(); return; }
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !done.Contains(x));
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !done.Contains(x) && !(x is WCF_Connect));
                 if (f == null) return;
                 done.Add(f);
                 Action<Form> step = queue.Dequeue();
