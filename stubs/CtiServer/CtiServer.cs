@@ -56,15 +56,21 @@ namespace CtiServer
             new Thread(Accept) { IsBackground = true }.Start();
         }
 
+        // 接続を開き、値を @p0… で渡すコマンドを作る
+        static SqlCeCommand Command(SqlCeConnection cn, string sql, object[] values)
+        {
+            cn.Open();
+            SqlCeCommand cmd = cn.CreateCommand();
+            cmd.CommandText = sql;
+            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            return cmd;
+        }
+
         public int Exec(string sql, params object[] values)
         {
             using (SqlCeConnection cn = new SqlCeConnection(connection))
             {
-                cn.Open();
-                SqlCeCommand cmd = cn.CreateCommand();
-                cmd.CommandText = sql;
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                return cmd.ExecuteNonQuery();
+                return Command(cn, sql, values).ExecuteNonQuery();
             }
         }
 
@@ -73,11 +79,7 @@ namespace CtiServer
             DataTable dt = new DataTable("データ");
             using (SqlCeConnection cn = new SqlCeConnection(connection))
             {
-                cn.Open();
-                SqlCeCommand cmd = cn.CreateCommand();
-                cmd.CommandText = sql;
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                new SqlCeDataAdapter(cmd).Fill(dt);
+                new SqlCeDataAdapter(Command(cn, sql, values)).Fill(dt);
             }
             return dt;
         }

@@ -77,7 +77,7 @@ namespace System.Data.SqlServerCe
         public void Clear() { Items.Clear(); }
     }
 
-    public class SqlCeCommand : IDisposable
+    public class SqlCeCommand
     {
         readonly SqlCeConnection conn;
 
@@ -107,13 +107,6 @@ namespace System.Data.SqlServerCe
         {
             return SqlCeConnection.Wrap(() => { using (SqliteCommand c = Build()) return c.ExecuteNonQuery(); });
         }
-
-        public object ExecuteScalar()
-        {
-            return SqlCeConnection.Wrap(() => { using (SqliteCommand c = Build()) return c.ExecuteScalar(); });
-        }
-
-        public void Dispose() { }
     }
 
     public class SqlCeDataAdapter : IDisposable
