@@ -483,7 +483,7 @@ namespace Hikari_Denwa_CTI_Client
                         else
                         {
                             string my_application_data = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                            string pdf_path_last = my_application_data + "\\EVNENIA.JP\\ひかり電話ＣＴＩクライアント\\";
+                            string pdf_path_last = my_application_data + "\\AGRIMO.JP\\ひかり電話ＣＴＩクライアント\\";
                             pdf_path = pdf_path_last + Path.GetFileName(this.txt_pdf_file_name_2.Text);
                         }
                     }
@@ -544,7 +544,7 @@ namespace Hikari_Denwa_CTI_Client
                     return;
                 }
                 string my_application_data = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string pdf_path_last = my_application_data + "\\EVNENIA.JP\\ひかり電話ＣＴＩクライアント\\";
+                string pdf_path_last = my_application_data + "\\AGRIMO.JP\\ひかり電話ＣＴＩクライアント\\";
                 // The stored name is always pdf_master_3 plus the source extension, whatever the
                 // original file was called. For example, "invoice.pdf" becomes "pdf_master_3.pdf"
                 // in the AppData folder.
@@ -639,7 +639,7 @@ namespace Hikari_Denwa_CTI_Client
                         else
                         {
                             string my_application_data = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                            string pdf_path_last = my_application_data + "\\EVNENIA.JP\\ひかり電話ＣＴＩクライアント\\";
+                            string pdf_path_last = my_application_data + "\\AGRIMO.JP\\ひかり電話ＣＴＩクライアント\\";
                             pdf_path = pdf_path_last + Path.GetFileName(this.txt_pdf_file_name_3.Text);
                         }
                     }
@@ -700,7 +700,7 @@ namespace Hikari_Denwa_CTI_Client
                         else
                         {
                             string my_application_data = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                            string pdf_path_last = my_application_data + "\\EVNENIA.JP\\ひかり電話ＣＴＩクライアント\\";
+                            string pdf_path_last = my_application_data + "\\AGRIMO.JP\\ひかり電話ＣＴＩクライアント\\";
                             pdf_path = pdf_path_last + Path.GetFileName(this.txt_pdf_file_name_1.Text);
                         }
                     }
@@ -741,7 +741,7 @@ namespace Hikari_Denwa_CTI_Client
                         else
                         {
                             string my_application_data = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                            string pdf_path_last = my_application_data + "\\EVNENIA.JP\\ひかり電話ＣＴＩクライアント\\";
+                            string pdf_path_last = my_application_data + "\\AGRIMO.JP\\ひかり電話ＣＴＩクライアント\\";
                             pdf_path = pdf_path_last + Path.GetFileName(this.txt_pdf_file_name_2.Text);
                         }
                     }
@@ -781,7 +781,7 @@ namespace Hikari_Denwa_CTI_Client
                         else
                         {
                             string my_application_data = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                            string pdf_path_last = my_application_data + "\\EVNENIA.JP\\ひかり電話ＣＴＩクライアント\\";
+                            string pdf_path_last = my_application_data + "\\AGRIMO.JP\\ひかり電話ＣＴＩクライアント\\";
                             pdf_path = pdf_path_last + Path.GetFileName(this.txt_pdf_file_name_3.Text);
                         }
                     }

@@ -27,6 +27,8 @@ namespace Hikari_Denwa_CTI_Client
 
         internal static void Prepare()
         {
+            // Mono の WCF クライアントは UI スレッドの同期コンテキストがあると数回の呼び出しで応答待ちのまま止まる
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             // 旧バージョンのユーザー設定を引き継ぐ
             if (!Properties.Settings.Default.IsUpgrated)
             {
