@@ -32,7 +32,7 @@ namespace Hikari_Denwa_CTI_Client
         }
 
         // SQL文値編集関数（1=文字列、2=数値、3=日付の文字列）
-        private string sql_atai(object atai, int mode)
+        internal static string sql_atai(object atai, int mode)
         {
             if (atai == null || atai.ToString().Trim().Length == 0)
             {
