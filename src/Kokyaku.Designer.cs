@@ -828,7 +828,8 @@ namespace Hikari_Denwa_CTI_Client
             // 
             // Kokyaku
             // 
-            this.ClientSize = new System.Drawing.Size(994, 820);
+            this.ClientSize = new System.Drawing.Size(1011, 740);
+            this.AutoScroll = true;
             this.Controls.Add(this.dgv_kokyaku);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_id);

@@ -48,7 +48,7 @@ namespace Hikari_Denwa_CTI_Client
             this.rbtn_import.Size = new System.Drawing.Size(150, 20);
             this.rbtn_import.TabIndex = 0;
             this.rbtn_import.TabStop = true;
-            this.rbtn_import.Text = "取込（CSV → CTIサーバー）";
+            this.rbtn_import.Text = "取込";
             // 
             // rbtn_export
             // 
@@ -56,7 +56,7 @@ namespace Hikari_Denwa_CTI_Client
             this.rbtn_export.Name = "rbtn_export";
             this.rbtn_export.Size = new System.Drawing.Size(150, 20);
             this.rbtn_export.TabIndex = 1;
-            this.rbtn_export.Text = "書出（CTIサーバー → CSV）";
+            this.rbtn_export.Text = "書出";
             // 
             // grp_data
             // 
