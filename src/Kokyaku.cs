@@ -62,7 +62,7 @@ namespace Hikari_Denwa_CTI_Client
         // 同期処理で受け取ったデータフォルダのファイル
         private static string local_file(string folder, string name)
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Hikari Denwa CTI Client", folder, name);
+            return Path.Combine(Program.Data_Folder, folder, name);
         }
 
         private void Kokyaku_Load(object sender, EventArgs e)

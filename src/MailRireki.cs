@@ -43,7 +43,7 @@ namespace Hikari_Denwa_CTI_Client
             try
             {
                 DataRowView row = (DataRowView)dgv_rireki.Rows[e.RowIndex].DataBoundItem;
-                string eml_path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Hikari Denwa CTI Client", "mail", row["mail_box"].ToString(), row["uid"] + ".eml");
+                string eml_path = System.IO.Path.Combine(Program.Data_Folder, "mail", row["mail_box"].ToString(), row["uid"] + ".eml");
                 Process.Start(eml_path);
             }
             catch (Exception ex)

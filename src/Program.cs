@@ -12,6 +12,12 @@ namespace Hikari_Denwa_CTI_Client
             get { return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\AGRIMO.JP\ひかり電話ＣＴＩクライアント\hd_cti.sdf"; }
         }
 
+        // データフォルダ（CTI_Client と同じ場所）
+        internal static string Data_Folder
+        {
+            get { return Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Hikari Denwa CTI Client"; }
+        }
+
         /// <summary>
         /// アプリケーションのメイン エントリ ポイント（インストーラーが行っていた準備もここで行う）
         /// </summary>
@@ -50,7 +56,7 @@ namespace Hikari_Denwa_CTI_Client
             }
 
             // データフォルダを作成する
-            string my_dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Hikari Denwa CTI Client";
+            string my_dir = Data_Folder;
             foreach (string sub in new string[] { "picture", "tegaki", "gazoutemp", @"mail\INBOX", @"mail\INBOX.Sent", @"mail\INBOX.Sent Items", @"mail\INBOX_Sent", @"mail\INBOX_Sent Items", @"mail\Sent", @"mail\Sent Items", "db_backup", "pdf" })
             {
                 Directory.CreateDirectory(my_dir + @"\" + sub);

@@ -93,7 +93,7 @@ namespace Hikari_Denwa_CTI_Client
             try
             {
                 DataTable dt = main_form.JSON_to_DataTable(main_form.receive_jsondata);
-                string my_dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Hikari Denwa CTI Client");
+                string my_dir = Program.Data_Folder;
                 foreach (DataRow row in dt.Rows)
                 {
                     string dir = Path.Combine(my_dir, row["folder"].ToString());

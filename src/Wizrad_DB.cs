@@ -16,7 +16,7 @@ namespace Hikari_Denwa_CTI_Client
         // バックアップの保存先
         private static string backup_dir()
         {
-            return Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Hikari Denwa CTI Client\db_backup\";
+            return Program.Data_Folder + @"\db_backup\";
         }
 
         private void btn_backup_Click(object sender, EventArgs e)
