@@ -28,7 +28,14 @@ namespace Hikari_Denwa_CTI_Client
             Prepare();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new CTI_Client());
+            CTI_Client main = new CTI_Client();
+            ApplicationContext context = new ApplicationContext(main);
+            // トレイのメニューは設定画面などのモーダル画面の間も使えるので、再起動（this.Close() と Application.Restart()）がその画面の
+            // ループの中から来ることがある。Mono ではそのときメイン画面のループが終わらない（終了の知らせはモーダル画面のループにしか
+            // 届かず、破棄されたメイン画面あてのものは捨てられる）ので、メイン画面が破棄されていればここで終える
+            EventHandler end = delegate { if (main.IsDisposed) { context.MainForm = null; Application.ExitThread(); } };
+            Application.Idle += end;
+            Application.Run(context);
         }
 
         internal static void Prepare()

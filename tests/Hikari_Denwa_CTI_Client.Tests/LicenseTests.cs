@@ -70,7 +70,7 @@ namespace Hikari_Denwa_CTI_Client.Tests
                     Harness.Press("OK")(f);
                 });
                 Harness.Field<ToolStripMenuItem>(main, "バージョンToolStripMenuItem").PerformClick();
-                Assert.Contains("3.4.0", program);
+                Assert.Equal("バージョン　3.4.0", program);
                 Assert.Contains("3.4-CL", database);
                 main.Close();
             });

@@ -1,7 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Hikari_Denwa_CTI_Client.Properties;
 using Xunit;
@@ -149,6 +151,77 @@ namespace Hikari_Denwa_CTI_Client.Tests
                 Assert.Equal("OFF", Settings.Default.InnorDB_Syokika);
                 main.Close();
             });
+        }
+
+        // xdotool を実行して出力を返す
+        static string Xdotool(string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        // 見えている X のウインドウ（画面の部品も一つずつ）のうち、名前（表示文字）が text の一番新しいものを待つ
+        static string Window(string text)
+        {
+            for (int i = 0; i < 60; i++)
+            {
+                string found = Xdotool("search --onlyvisible --name .").Split('\n').Where(id => id != "" && Xdotool("getwindowname " + id).TrimEnd('\n') == text).OrderBy(long.Parse).LastOrDefault();
+                if (found != null) return found;
+                Thread.Sleep(500);
+            }
+            throw new TimeoutException(text);
+        }
+
+        // トレイのアイコンを右クリックして、開いたメニューの x, y の項目を押す
+        static void Tray_menu(int x, int y)
+        {
+            Thread.Sleep(1000);
+            Xdotool("mousemove 13 12 click 3");
+            Thread.Sleep(1000);
+            Xdotool("mousemove " + x + " " + y + " click 1");
+        }
+
+        // Mono で動いているこのプログラム（exe）のプロセス
+        static int[] Programs()
+        {
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit) && File.Exists("/proc/" + d + "/cmdline")
+                && File.ReadAllText("/proc/" + d + "/cmdline").Contains("Hikari_Denwa_CTI_Client.exe")).Select(int.Parse).ToArray();
+        }
+
+        // トレイのメニューは他のモーダル画面の間も使えるので、その上で初期化して再起動しても古いプログラムは終わる。
+        // Application.Restart は xunit の AppDomain では使えないので、exe を Mono で動かし、トレイ（trayer）と xdotool で操作する
+        [Fact]
+        public void Initialise_over_another_window_restarts_and_ends_the_old_program()
+        {
+            Harness.Fresh();
+            Process tray = Process.Start(new ProcessStartInfo("trayer", "--edge top --align left --widthtype request --height 24 --SetDockType true") { UseShellExecute = false });
+            try
+            {
+                Window("panel");
+                ProcessStartInfo start = new ProcessStartInfo("mono", "Hikari_Denwa_CTI_Client.exe") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
+                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                Process old = Process.Start(start);
+                Xdotool("mousemove --window " + Window("OK") + " 10 10 click 1");
+                Window("システムが起動しました。初期設定を行ってください。");
+                Tray_menu(90, 315);
+                Window("バージョン情報");
+                Tray_menu(150, 126);
+                Xdotool("mousemove --window " + Window("初期化") + " 10 10 click 1");
+                Window("確認");
+                Xdotool("mousemove --window " + Window("OK") + " 10 10 click 1");
+
+                Assert.True(old.WaitForExit(30000));
+                Assert.Single(Programs());
+            }
+            finally
+            {
+                foreach (int pid in Programs()) Process.GetProcessById(pid).Kill();
+                tray.Kill();
+            }
         }
     }
 }
