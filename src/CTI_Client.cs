@@ -1528,7 +1528,9 @@ namespace Hikari_Denwa_CTI_Client
 
             try
             {
-                lock (thisLock_mail)
+                // 前回のメール受信処理が終わっていなければ、待たずに抜ける
+                if (!Monitor.TryEnter(thisLock_mail)) return;
+                try
                 {
                     // 強制終了フラグがＯＮの時は処理をしない
                     if (thread_mail_abort)
@@ -1750,6 +1752,10 @@ namespace Hikari_Denwa_CTI_Client
                         }
                         #endregion
                     }
+                }
+                finally
+                {
+                    Monitor.Exit(thisLock_mail);
                 }
             }
             catch (MyExitException ex)
@@ -2746,6 +2752,7 @@ namespace Hikari_Denwa_CTI_Client
                     {
                         tran.Rollback();
                         Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return ret;
                     }
                 }
                 ret = true;
@@ -3415,7 +3422,7 @@ namespace Hikari_Denwa_CTI_Client
             catch (Exception e)
             {
                 disp_ExceptionError(e);
-                listener.Stop();
+                if (listener != null) listener.Stop();
                 picIndicator.BackColor = Color.Navy;
                 return false;
             }
@@ -3432,13 +3439,14 @@ namespace Hikari_Denwa_CTI_Client
             textBoxLog.BeginInvoke(
                 new dlgWriteText(WriteLog),
                 new object[] { "クライアントが接続しました。" });
-            picIndicator.BackColor = Color.LightGreen;
+            picIndicator.BeginInvoke((MethodInvoker)(() => picIndicator.BackColor = Color.LightGreen));
 
             //----------------------------------------------------
             // データ受信
             //----------------------------------------------------
             NetworkStream ns = server.GetStream();
             byte[] byt = new byte[1000];
+            Decoder sjisDecoder = ecSjis.GetDecoder();      // 読み取りの境目で分かれた２バイト文字は、次の読み取りとつなげる
             dlgWriteText hReadText = new dlgWriteText(WriteReadText);
 
             while (true)
@@ -3452,8 +3460,8 @@ namespace Hikari_Denwa_CTI_Client
                         byte[] sjisFileData = new byte[recsize];
                         for (int i = 0; i < recsize; i++)
                             sjisFileData[i] = byt[i];
-                        byte[] uniBytes = System.Text.Encoding.Convert(ecSjis, ecUni, sjisFileData);
-                        string text = ecUni.GetString(uniBytes);
+                        char[] uniChars = new char[ecSjis.GetMaxCharCount(recsize)];
+                        string text = new string(uniChars, 0, sjisDecoder.GetChars(sjisFileData, 0, recsize, uniChars, 0));
 
                         this.textBoxWrite.Invoke(hReadText, text); 	// 受信データ表示
                     }
@@ -3512,6 +3520,7 @@ namespace Hikari_Denwa_CTI_Client
             //----------------------------------------------------
             NetworkStream ns = client.GetStream();
             byte[] byt = new byte[1000];
+            Decoder sjisDecoder = ecSjis.GetDecoder();      // 読み取りの境目で分かれた２バイト文字は、次の読み取りとつなげる
             dlgWriteText hReadText = new dlgWriteText(WriteReadText);
 
             while (true)
@@ -3525,8 +3534,8 @@ namespace Hikari_Denwa_CTI_Client
                         byte[] sjisFileData = new byte[recsize];
                         for (int i = 0; i < recsize; i++)
                             sjisFileData[i] = byt[i];
-                        byte[] uniBytes = System.Text.Encoding.Convert(ecSjis, ecUni, sjisFileData);
-                        string text = ecUni.GetString(uniBytes);
+                        char[] uniChars = new char[ecSjis.GetMaxCharCount(recsize)];
+                        string text = new string(uniChars, 0, sjisDecoder.GetChars(sjisFileData, 0, recsize, uniChars, 0));
 
                         this.textBoxWrite.Invoke(hReadText, text); 	// 受信データ表示
                     }
@@ -3589,6 +3598,7 @@ namespace Hikari_Denwa_CTI_Client
         {
             if (server != null && server.Connected) server.Close();
             if (threadServer != null) threadServer.Abort();
+            if (listener != null) listener.Stop();
             picIndicator.BackColor = Color.Navy;
             WriteLog("サーバーが閉じられました。");
         }

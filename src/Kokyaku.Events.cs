@@ -149,8 +149,11 @@ namespace Hikari_Denwa_CTI_Client
 
         CtiServerDB db = new CtiServerDB();
         if ((db.proxy != null)) {
-          int ss = db.exec_nonquery(sql_s);
-          db.close();
+          try {
+            int ss = db.exec_nonquery(sql_s);
+          } finally {
+            db.close();
+          }
           functionReturnValue = true;
         }
 
@@ -173,8 +176,11 @@ namespace Hikari_Denwa_CTI_Client
 
         CtiServerDB db = new CtiServerDB();
         if ((db.proxy != null)) {
-          db.exec_nonquery(sql_s);
-          db.close();
+          try {
+            db.exec_nonquery(sql_s);
+          } finally {
+            db.close();
+          }
           functionReturnValue = true;
         }
 
@@ -214,8 +220,11 @@ namespace Hikari_Denwa_CTI_Client
 
         CtiServerDB db = new CtiServerDB();
         if ((db.proxy != null)) {
-          db.exec_nonquery(sql_s);
-          db.close();
+          try {
+            db.exec_nonquery(sql_s);
+          } finally {
+            db.close();
+          }
           functionReturnValue = true;
         }
 
@@ -246,8 +255,11 @@ namespace Hikari_Denwa_CTI_Client
 
         CtiServerDB db = new CtiServerDB();
         if ((db.proxy != null)) {
-          db.exec_nonquery(sql_s);
-          db.close();
+          try {
+            db.exec_nonquery(sql_s);
+          } finally {
+            db.close();
+          }
           functionReturnValue = true;
         }
 
@@ -272,8 +284,13 @@ namespace Hikari_Denwa_CTI_Client
 
           CtiServerDB db1 = new CtiServerDB();
           if ((db1.proxy != null)) {
-            db1.exec_nonquery(sql_s);
-            db1.close();
+            try {
+              db1.exec_nonquery(sql_s);
+            } finally {
+              db1.close();
+            }
+          } else {
+            return functionReturnValue;     // 削除していない
           }
 
         } else {
@@ -282,8 +299,13 @@ namespace Hikari_Denwa_CTI_Client
 
             CtiServerDB db2 = new CtiServerDB();
             if ((db2.proxy != null)) {
-              db2.exec_nonquery(sql_s);
-              db2.close();
+              try {
+                db2.exec_nonquery(sql_s);
+              } finally {
+                db2.close();
+              }
+            } else {
+              return functionReturnValue;     // 削除していない
             }
           }
         }
@@ -310,8 +332,11 @@ namespace Hikari_Denwa_CTI_Client
 
         CtiServerDB db = new CtiServerDB();
         if ((db.proxy != null)) {
-          db.exec_nonquery(sql_s);
-          db.close();
+          try {
+            db.exec_nonquery(sql_s);
+          } finally {
+            db.close();
+          }
           functionReturnValue = true;
         }
 
@@ -328,6 +353,7 @@ namespace Hikari_Denwa_CTI_Client
     //**********************************************
     private bool save_picture_for_server()
     {
+      ChannelFactory<FileManagerServiceReference.IFileManagerServiceLibraryChannel> cf = null;
       try {
         EndpointAddress addr = new EndpointAddress("http://" + Settings.Default.cti_svr_addr + ":54215/nsFileManagerServiceLibrary.FileManagerServiceLibrary");
 
@@ -336,7 +362,7 @@ namespace Hikari_Denwa_CTI_Client
         binding.SendTimeout = TimeSpan.Parse("00:10:00");
         binding.TransferMode = TransferMode.Streamed;
 
-        var cf = new ChannelFactory<FileManagerServiceReference.IFileManagerServiceLibraryChannel>(binding, addr);
+        cf = new ChannelFactory<FileManagerServiceReference.IFileManagerServiceLibraryChannel>(binding, addr);
 
         var proxy = cf.CreateChannel();
 
@@ -352,9 +378,12 @@ namespace Hikari_Denwa_CTI_Client
             if (this.txt_filename.Text != path1 + this.txt_id.Text + System.IO.Path.GetExtension(this.txt_filename.Text)) {
               proxy.SetString(path1 + this.txt_id.Text + System.IO.Path.GetExtension(this.txt_filename.Text));
               FileStream fs = System.IO.File.OpenRead(this.txt_filename.Text);
-              proxy.SetStream(fs);
-              fs.Close();
-              fs.Dispose();
+              try {
+                proxy.SetStream(fs);
+              } finally {
+                fs.Close();
+                fs.Dispose();
+              }
             }
           }
         } else {
@@ -375,9 +404,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_gazou_path_1 != path2 + this.txt_id.Text + "_1" + System.IO.Path.GetExtension(this.s_gazou_path_1)) {
             proxy.SetString(path2 + this.txt_id.Text + "_1" + System.IO.Path.GetExtension(this.s_gazou_path_1));
             FileStream fs1 = System.IO.File.OpenRead(this.s_gazou_path_1);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_file_name_1.Text = this.txt_id.Text + "_1" + Path.GetExtension(this.s_gazou_path_1);
             this.s_gazou_path_1 = "";
@@ -389,9 +421,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_gazou_path_2 != path2 + this.txt_id.Text + "_2" + System.IO.Path.GetExtension(this.s_gazou_path_2)) {
             proxy.SetString(path2 + this.txt_id.Text + "_2" + System.IO.Path.GetExtension(this.s_gazou_path_2));
             FileStream fs1 = System.IO.File.OpenRead(this.s_gazou_path_2);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_file_name_2.Text = this.txt_id.Text + "_2" + Path.GetExtension(this.s_gazou_path_2);
             this.s_gazou_path_2 = "";
@@ -403,9 +438,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_gazou_path_3 != path2 + this.txt_id.Text + "_3" + System.IO.Path.GetExtension(this.s_gazou_path_3)) {
             proxy.SetString(path2 + this.txt_id.Text + "_3" + System.IO.Path.GetExtension(this.s_gazou_path_3));
             FileStream fs1 = System.IO.File.OpenRead(this.s_gazou_path_3);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_file_name_3.Text = this.txt_id.Text + "_3" + Path.GetExtension(this.s_gazou_path_3);
             this.s_gazou_path_3 = "";
@@ -439,9 +477,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_tegaki_gazou_path_1 != path3 + this.txt_id.Text + "_1.bmp") {
             proxy.SetString(path3 + this.txt_id.Text + "_1.bmp");
             FileStream fs1 = System.IO.File.OpenRead(this.s_tegaki_gazou_path_1);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_tegaki_file_name_1.Text = this.txt_id.Text + "_1.bmp";
             this.s_tegaki_gazou_path_1 = "";
@@ -453,9 +494,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_tegaki_gazou_path_2 != path3 + this.txt_id.Text + "_2.bmp") {
             proxy.SetString(path3 + this.txt_id.Text + "_2.bmp");
             FileStream fs1 = System.IO.File.OpenRead(this.s_tegaki_gazou_path_2);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_tegaki_file_name_2.Text = this.txt_id.Text + "_2.bmp";
             this.s_tegaki_gazou_path_2 = "";
@@ -467,9 +511,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_tegaki_gazou_path_3 != path3 + this.txt_id.Text + "_3.bmp") {
             proxy.SetString(path3 + this.txt_id.Text + "_3.bmp");
             FileStream fs1 = System.IO.File.OpenRead(this.s_tegaki_gazou_path_3);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_tegaki_file_name_3.Text = this.txt_id.Text + "_3.bmp";
             this.s_tegaki_gazou_path_3 = "";
@@ -503,9 +550,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_pdf_path_1 != path4 + this.txt_id.Text + "_1.pdf") {
             proxy.SetString(path4 + this.txt_id.Text + "_1.pdf");
             FileStream fs1 = System.IO.File.OpenRead(this.s_pdf_path_1);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_pdf_file_name_1.Text = this.txt_id.Text + "_1.pdf";
             this.s_pdf_path_1 = "";
@@ -517,9 +567,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_pdf_path_2 != path4 + this.txt_id.Text + "_2.pdf") {
             proxy.SetString(path4 + this.txt_id.Text + "_2.pdf");
             FileStream fs1 = System.IO.File.OpenRead(this.s_pdf_path_2);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_pdf_file_name_2.Text = this.txt_id.Text + "_2.pdf";
             this.s_pdf_path_2 = "";
@@ -531,9 +584,12 @@ namespace Hikari_Denwa_CTI_Client
           if (this.s_pdf_path_3 != path4 + this.txt_id.Text + "_3.pdf") {
             proxy.SetString(path4 + this.txt_id.Text + "_3.pdf");
             FileStream fs1 = System.IO.File.OpenRead(this.s_pdf_path_3);
-            proxy.SetStream(fs1);
-            fs1.Close();
-            fs1.Dispose();
+            try {
+              proxy.SetStream(fs1);
+            } finally {
+              fs1.Close();
+              fs1.Dispose();
+            }
 
             this.txt_pdf_file_name_3.Text = this.txt_id.Text + "_3.pdf";
             this.s_pdf_path_3 = "";
@@ -564,6 +620,9 @@ namespace Hikari_Denwa_CTI_Client
       } catch (Exception ex) {
         Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
         return (false);
+      } finally {
+        // ファクトリーを閉じる（途中で失敗したときは、開いたままのチャネルも）
+        if (cf != null) cf.Abort();
       }
 
     }
@@ -575,6 +634,7 @@ namespace Hikari_Denwa_CTI_Client
     //**********************************************
     private bool delete_picture_for_server()
     {
+      ChannelFactory<FileManagerServiceReference.IFileManagerServiceLibraryChannel> cf = null;
       try {
         EndpointAddress addr = new EndpointAddress("http://" + Settings.Default.cti_svr_addr + ":54215/nsFileManagerServiceLibrary.FileManagerServiceLibrary");
 
@@ -583,7 +643,7 @@ namespace Hikari_Denwa_CTI_Client
         binding.SendTimeout = TimeSpan.Parse("00:10:00");	// 送信用
         binding.TransferMode = TransferMode.Streamed;
 
-        var cf = new ChannelFactory<FileManagerServiceReference.IFileManagerServiceLibraryChannel>(binding, addr);
+        cf = new ChannelFactory<FileManagerServiceReference.IFileManagerServiceLibraryChannel>(binding, addr);
 
         var proxy = cf.CreateChannel();
 
@@ -638,6 +698,9 @@ namespace Hikari_Denwa_CTI_Client
       } catch (Exception ex) {
         Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
         return (false);
+      } finally {
+        // ファクトリーを閉じる（途中で失敗したときは、開いたままのチャネルも）
+        if (cf != null) cf.Abort();
       }
 
     }
@@ -682,12 +745,14 @@ namespace Hikari_Denwa_CTI_Client
         // ＰＤＦ表示
         string cpath = Environment.CurrentDirectory;
         Environment.CurrentDirectory = pdfdir;
+        try {
+          System.IO.File.Copy(dlg.FileName, "pdf_master_1.pdf", true);
+          GhostscriptWrapper.GeneratePageThumb("pdf_master_1.pdf", "pdf_master_1.jpg", 1, 100, 100, 0, 0);
 
-        System.IO.File.Copy(dlg.FileName, "pdf_master_1.pdf", true);
-        GhostscriptWrapper.GeneratePageThumb("pdf_master_1.pdf", "pdf_master_1.jpg", 1, 100, 100, 0, 0);
-
-        this.pic_pdf_1.ImageLocation = pdfdir + "pdf_master_1.jpg";
-        Environment.CurrentDirectory = cpath;
+          this.pic_pdf_1.ImageLocation = pdfdir + "pdf_master_1.jpg";
+        } finally {
+          Environment.CurrentDirectory = cpath;
+        }
 
       } catch (Exception ex) {
         Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -826,12 +891,14 @@ namespace Hikari_Denwa_CTI_Client
         // ＰＤＦ表示
         string cpath = Environment.CurrentDirectory;
         Environment.CurrentDirectory = pdfdir;
+        try {
+          System.IO.File.Copy(dlg.FileName, "pdf_master_2.pdf", true);
+          GhostscriptWrapper.GeneratePageThumb("pdf_master_2.pdf", "pdf_master_2.jpg", 1, 100, 100, 0, 0);
 
-        System.IO.File.Copy(dlg.FileName, "pdf_master_2.pdf", true);
-        GhostscriptWrapper.GeneratePageThumb("pdf_master_2.pdf", "pdf_master_2.jpg", 1, 100, 100, 0, 0);
-
-        this.pic_pdf_2.ImageLocation = pdfdir + "pdf_master_2.jpg";
-        Environment.CurrentDirectory = cpath;
+          this.pic_pdf_2.ImageLocation = pdfdir + "pdf_master_2.jpg";
+        } finally {
+          Environment.CurrentDirectory = cpath;
+        }
 
       } catch (Exception ex) {
         Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);

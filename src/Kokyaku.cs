@@ -562,18 +562,23 @@ namespace Hikari_Denwa_CTI_Client
                 // Ghostscript is given relative names below, so the working directory must be the
                 // AppData folder for input and output to land beside the saved copy.
                 System.Environment.CurrentDirectory = pdf_path_last;
-                // Fixed name ".pdf" is used regardless of the source extension, so Ghostscript
-                // always finds its input under this exact name.
-                File.Copy(f.FileName, "pdf_master_3.pdf", true);
+                try
+                {
+                    // Fixed name ".pdf" is used regardless of the source extension, so Ghostscript
+                    // always finds its input under this exact name.
+                    File.Copy(f.FileName, "pdf_master_3.pdf", true);
 
-                // Writes the first page as pdf_master_3.jpg in the current directory, which is the
-                // AppData folder.
-                GhostscriptSharp.GhostscriptWrapper.GeneratePageThumb("pdf_master_3.pdf", "pdf_master_3.jpg", 1, 100, 100, 0, 0);
+                    // Writes the first page as pdf_master_3.jpg in the current directory, which is the
+                    // AppData folder.
+                    GhostscriptSharp.GhostscriptWrapper.GeneratePageThumb("pdf_master_3.pdf", "pdf_master_3.jpg", 1, 100, 100, 0, 0);
 
-                // Points the picture box at the JPEG beside the saved copy. For example,
-                // "...\\pdf_master_3.pdf" gives "...\\pdf_master_3.jpg".
-                this.pic_pdf_3.ImageLocation = save_pdf_path.Replace(".pdf", ".jpg");
-                Environment.CurrentDirectory = str1;
+                    // Points the picture box at that JPEG, whatever the extension of the saved copy.
+                    this.pic_pdf_3.ImageLocation = pdf_path_last + "pdf_master_3.jpg";
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = str1;
+                }
             }
             catch (Exception msg)
             {

@@ -708,6 +708,7 @@ namespace Hikari_Denwa_CTI_Client
                 sft.LineAlignment = StringAlignment.Center;
                 e.Graphics.DrawString(txt_item, e.Font, brush, e.Bounds, sft);
                 brush.Dispose();
+                sft.Dispose();
             }
 
             e.DrawFocusRectangle();
@@ -797,11 +798,15 @@ namespace Hikari_Denwa_CTI_Client
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            CTI_Client_Upgrade_DB_UpdateForm updForm = new CTI_Client_Upgrade_DB_UpdateForm();
-            updForm.ShowDialog(this);
-            updForm.Close();
-            updForm.Dispose();
-            updForm = null;
+            // 変換画面はこの画面を親にするので、UIスレッドで表示する
+            this.Invoke((MethodInvoker)(() =>
+            {
+                CTI_Client_Upgrade_DB_UpdateForm updForm = new CTI_Client_Upgrade_DB_UpdateForm();
+                updForm.ShowDialog(this);
+                updForm.Close();
+                updForm.Dispose();
+                updForm = null;
+            }));
         }
 
         /// <summary>

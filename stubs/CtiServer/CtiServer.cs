@@ -186,12 +186,12 @@ namespace CtiServer
             return dt;
         }
 
-        // 日本語は \u エスケープにするので、1000バイトずつ読まれても文字が分かれない
+        // 日本語はそのまま（Shift_JIS）送る
         static string To_json(DataTable dt)
         {
             DataSet ds = new DataSet();
             ds.Tables.Add(dt);
-            return JsonConvert.SerializeObject(ds, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
+            return JsonConvert.SerializeObject(ds);
         }
 
         public void Dispose()

@@ -91,6 +91,32 @@ namespace Hikari_Denwa_CTI_Client.Tests
         }
 
         [Fact]
+        public void Call_history_conversion_sets_customer_ids()
+        {
+            Harness.Fresh();
+            Harness.Exec("INSERT INTO tyakushin_rireki (taiou_bi, tel_no, jikyoku_no) VALUES ('2020/05/01 10:00:00', '0355556666', '0311112222')");
+            Harness.Exec("INSERT INTO m_kokyaku (id, name, tel2) VALUES (12, '佐藤花子', '0355556666')");
+            Harness.Ui(() =>
+            {
+                CTI_Client main = Harness.Start(Harness.Press("OK"));
+                // Windows のデバッガーの下と同じく、別スレッドからの画面の操作を例外にする
+                Control.CheckForIllegalCrossThreadCalls = true;
+                Open_settings(main, f =>
+                {
+                    Settei s = (Settei)f;
+                    s.lst_selector.SelectedItem = "メンテナンス";
+                    s.btn_tyakureki_convert.PerformClick();
+                    Harness.Wait(() => !s.backgroundWorker1.IsBusy);
+                    Harness.Press("キャンセル")(f);
+                });
+                Control.CheckForIllegalCrossThreadCalls = false;
+                Assert.Equal("12", Harness.Query("SELECT id FROM tyakushin_rireki").Rows[0][0].ToString());
+                Assert.DoesNotContain(Harness.Messages, m => m.StartsWith("エラー : "));
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void Message_customisation_is_saved()
         {
             Harness.Fresh();

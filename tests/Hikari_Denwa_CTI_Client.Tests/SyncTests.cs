@@ -26,7 +26,9 @@ namespace Hikari_Denwa_CTI_Client.Tests
             using (global::CtiServer.CtiServer server = Harness.Server())
             {
                 server.Exec("INSERT INTO m_kokyaku (id, name, corp_name, tel1, pict_file) VALUES (1, '佐藤花子', '佐藤商事', '0355556666', '1.png')");
-                server.Exec("INSERT INTO taiou_rireki (id, taiou_bi, kenmei) VALUES (1, '2026/01/02 09:00:00', '資料送付')");
+                // 長い内容：1000バイトずつの読み取りの境目が、どちらかの続きの２バイト文字を分ける
+                string naiyou = string.Concat(System.Linq.Enumerable.Repeat("資料を送付しました。", 60)) + "1" + string.Concat(System.Linq.Enumerable.Repeat("見積書を送付しました。", 60));
+                server.Exec("INSERT INTO taiou_rireki (id, taiou_bi, kenmei, naiyou) VALUES (1, '2026/01/02 09:00:00', '資料送付', @p0)", naiyou);
                 server.Exec("UPDATE setting SET site_1 = '番号検索', popup_disp = '2' WHERE id = '01'");
                 File.WriteAllBytes(Path.Combine(server.Documents, "Hikari Denwa CTI", "picture", "1.png"), new byte[] { 9, 8, 7 });
                 server.Exec("INSERT INTO tyakushin_rireki VALUES ('2026/01/01 08:00:00', '0355556666', '0311112222', 1)");
@@ -41,6 +43,7 @@ namespace Hikari_Denwa_CTI_Client.Tests
                     Assert.Contains(Harness.Messages, m => m.Contains("同期処理が完了しました"));
                     Assert.Equal("佐藤花子", Harness.Query("SELECT name FROM m_kokyaku WHERE id = 1").Rows[0][0].ToString());
                     Assert.Equal("資料送付", Harness.Query("SELECT kenmei FROM taiou_rireki").Rows[0][0].ToString());
+                    Assert.Equal(naiyou, Harness.Query("SELECT naiyou FROM taiou_rireki").Rows[0][0].ToString());
                     Assert.Equal(2, Harness.Query("SELECT * FROM tyakushin_rireki").Rows.Count);
                     Assert.Equal(new byte[] { 9, 8, 7 }, File.ReadAllBytes(Path.Combine(Harness.Documents, "picture", "1.png")));
                     // チェックした項目（電話番号検索サイト）だけ写る
