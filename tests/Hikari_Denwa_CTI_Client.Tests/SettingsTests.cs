@@ -101,15 +101,21 @@ namespace Hikari_Denwa_CTI_Client.Tests
                 CTI_Client main = Harness.Start(Harness.Press("OK"));
                 // Windows のデバッガーの下と同じく、別スレッドからの画面の操作を例外にする
                 Control.CheckForIllegalCrossThreadCalls = true;
-                Open_settings(main, f =>
+                try
                 {
-                    Settei s = (Settei)f;
-                    s.lst_selector.SelectedItem = "メンテナンス";
-                    s.btn_tyakureki_convert.PerformClick();
-                    Harness.Wait(() => !s.backgroundWorker1.IsBusy);
-                    Harness.Press("キャンセル")(f);
-                });
-                Control.CheckForIllegalCrossThreadCalls = false;
+                    Open_settings(main, f =>
+                    {
+                        Settei s = (Settei)f;
+                        s.lst_selector.SelectedItem = "メンテナンス";
+                        s.btn_tyakureki_convert.PerformClick();
+                        Harness.Wait(() => !s.backgroundWorker1.IsBusy);
+                        Harness.Press("キャンセル")(f);
+                    });
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
                 Assert.Equal("12", Harness.Query("SELECT id FROM tyakushin_rireki").Rows[0][0].ToString());
                 Assert.DoesNotContain(Harness.Messages, m => m.StartsWith("エラー : "));
                 main.Close();
