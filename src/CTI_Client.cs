@@ -114,7 +114,6 @@ namespace Hikari_Denwa_CTI_Client
         private System.Timers.Timer timer_mail;
         private IContainer components = null;
 
-        private Encoding ecUni = Encoding.GetEncoding("utf-16");
         private Encoding ecSjis = Encoding.GetEncoding("shift-jis");
         private TcpClient server = null;
         private TcpListener listener = null;
