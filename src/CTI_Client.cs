@@ -108,8 +108,8 @@ namespace Hikari_Denwa_CTI_Client
         private ToolStripMenuItem バージョンToolStripMenuItem;
         private ToolStripMenuItem オンラインヘルプToolStripMenuItem;
         private ToolStripMenuItem サーバーへ再接続ToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem2;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem データインポートエクスポートウイザードToolStripMenuItem;
+        private ToolStripMenuItem 内部データメンテナンスウイザードToolStripMenuItem;
         private ToolStripMenuItem ライセンス購入ToolStripMenuItem;
         private System.Timers.Timer timer_mail;
         private IContainer components = null;
@@ -153,7 +153,7 @@ namespace Hikari_Denwa_CTI_Client
             InitializeComponent();
         }
 
-        private void FomSoch_Load(object sender, EventArgs e)
+        private void CTI_Client_Load(object sender, EventArgs e)
         {
             try
             {
@@ -1465,8 +1465,8 @@ namespace Hikari_Denwa_CTI_Client
             }
         }
 
-        // メニュー　外線CSVファイル取込ツール
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        // メニュー　データ インポート/エクスポート ウイザード
+        private void データインポートエクスポートウイザードToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1488,7 +1488,7 @@ namespace Hikari_Denwa_CTI_Client
         }
 
         // 内部データベースメンテナンスウイザード
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 内部データメンテナンスウイザードToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1515,7 +1515,7 @@ namespace Hikari_Denwa_CTI_Client
         }
 
         // ライセンス購入
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void ライセンス購入ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.vector.co.jp/soft/winnt/business/se514013.html");
         }
@@ -2824,8 +2824,8 @@ namespace Hikari_Denwa_CTI_Client
             this.着信履歴ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.メール履歴表示ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.データインポートエクスポートウイザードToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.内部データメンテナンスウイザードToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.最前面に表示ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
@@ -3175,8 +3175,8 @@ namespace Hikari_Denwa_CTI_Client
             this.着信履歴ToolStripMenuItem,
             this.メール履歴表示ToolStripMenuItem,
             this.toolStripSeparator3,
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem1,
+            this.データインポートエクスポートウイザードToolStripMenuItem,
+            this.内部データメンテナンスウイザードToolStripMenuItem,
             this.設定ToolStripMenuItem,
             this.最前面に表示ToolStripMenuItem,
             this.toolStripSeparator5,
@@ -3223,21 +3223,21 @@ namespace Hikari_Denwa_CTI_Client
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(249, 6);
             // 
-            // toolStripMenuItem2
+            // データインポートエクスポートウイザードToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Image = global::Hikari_Denwa_CTI_Client.Properties.Resources.Sign_direction;
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(252, 22);
-            this.toolStripMenuItem2.Text = "データ インポート/エクスポート ウイザード";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.データインポートエクスポートウイザードToolStripMenuItem.Image = global::Hikari_Denwa_CTI_Client.Properties.Resources.Sign_direction;
+            this.データインポートエクスポートウイザードToolStripMenuItem.Name = "データインポートエクスポートウイザードToolStripMenuItem";
+            this.データインポートエクスポートウイザードToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
+            this.データインポートエクスポートウイザードToolStripMenuItem.Text = "データ インポート/エクスポート ウイザード";
+            this.データインポートエクスポートウイザードToolStripMenuItem.Click += new System.EventHandler(this.データインポートエクスポートウイザードToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // 内部データメンテナンスウイザードToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Image = global::Hikari_Denwa_CTI_Client.Properties.Resources.Tools;
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(252, 22);
-            this.toolStripMenuItem1.Text = "内部データメンテナンス ウイザード";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.内部データメンテナンスウイザードToolStripMenuItem.Image = global::Hikari_Denwa_CTI_Client.Properties.Resources.Tools;
+            this.内部データメンテナンスウイザードToolStripMenuItem.Name = "内部データメンテナンスウイザードToolStripMenuItem";
+            this.内部データメンテナンスウイザードToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
+            this.内部データメンテナンスウイザードToolStripMenuItem.Text = "内部データメンテナンス ウイザード";
+            this.内部データメンテナンスウイザードToolStripMenuItem.Click += new System.EventHandler(this.内部データメンテナンスウイザードToolStripMenuItem_Click);
             // 
             // 設定ToolStripMenuItem
             // 
@@ -3293,7 +3293,7 @@ namespace Hikari_Denwa_CTI_Client
             this.ライセンス購入ToolStripMenuItem.Name = "ライセンス購入ToolStripMenuItem";
             this.ライセンス購入ToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
             this.ライセンス購入ToolStripMenuItem.Text = "ライセンス購入";
-            this.ライセンス購入ToolStripMenuItem.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.ライセンス購入ToolStripMenuItem.Click += new System.EventHandler(this.ライセンス購入ToolStripMenuItem_Click);
             // 
             // オンラインヘルプToolStripMenuItem
             // 
@@ -3345,7 +3345,7 @@ namespace Hikari_Denwa_CTI_Client
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CTI_Client_FormClosed);
-            this.Load += new System.EventHandler(this.FomSoch_Load);
+            this.Load += new System.EventHandler(this.CTI_Client_Load);
             this.panel8.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.panel4.ResumeLayout(false);
@@ -3796,7 +3796,7 @@ namespace Hikari_Denwa_CTI_Client
         //-----------------------------------------------------------------------
         // 簡易サーバなど終了する（フォームを閉じる前に処理を行う）
         //-----------------------------------------------------------------------
-        private void FomSoch_FormClosing(object sender, FormClosingEventArgs e)
+        private void CTI_Client_FormClosing(object sender, FormClosingEventArgs e)
         {
             butStop_Click(sender, e);   // 開通解除
             CloseServer();              // 簡易サーバClose

@@ -24,7 +24,7 @@ namespace Hikari_Denwa_CTI_Client.Tests
                 w.btn_jikkou.PerformClick();
                 w.Close();
             }, Harness.Press("OK"));
-            Harness.Field<ToolStripMenuItem>(main, "toolStripMenuItem2").PerformClick();
+            Harness.Field<ToolStripMenuItem>(main, "データインポートエクスポートウイザードToolStripMenuItem").PerformClick();
         }
 
         static string Temp_csv()
