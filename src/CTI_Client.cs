@@ -1580,12 +1580,12 @@ namespace Hikari_Denwa_CTI_Client
                     }
 
                     // 古いCTIクライアントのバージョンのメール履歴テーブルのデータを削除する
-                    int tyartuz = exist_account_check_mail_rireki_for_DB(Properties.Settings.Default.Mail);
-                    if (tyartuz < 0)
+                    int account_count = exist_account_check_mail_rireki_for_DB(Properties.Settings.Default.Mail);
+                    if (account_count < 0)
                     {
                         throw new MyExitException();
                     }
-                    if (tyartuz == 0)
+                    if (account_count == 0)
                     {
                         if (!delete_mail_rireki_db(""))
                         {
@@ -2740,11 +2740,11 @@ namespace Hikari_Denwa_CTI_Client
                         // メール文書　/　着信通知メール文書テーブル　⇒　Ｔｏａｓｔ通知テーブル　のアップグレード処理
                         if (now_ver == "1.6.0" || now_ver == "1.7.0" || now_ver == "1.8.0" || now_ver == "2.1.0" || now_ver == "2.2.0" || now_ver == "2.2.1" || now_ver == "2.3" || now_ver == "2.4" || now_ver == "3.0-CL")
                         {
-                            CTI_Client_Upgrade_DB_UpdateForm xoptionsform = new CTI_Client_Upgrade_DB_UpdateForm();
-                            xoptionsform.ShowDialog(this);
-                            xoptionsform.Close();
-                            xoptionsform.Dispose();
-                            xoptionsform = null;
+                            CTI_Client_Upgrade_DB_UpdateForm updForm = new CTI_Client_Upgrade_DB_UpdateForm();
+                            updForm.ShowDialog(this);
+                            updForm.Close();
+                            updForm.Dispose();
+                            updForm = null;
                         }
                     }
                     catch (Exception ex)
@@ -3900,8 +3900,8 @@ namespace Hikari_Denwa_CTI_Client
                 Properties.Settings.Default.chk_mail_account = ds.Tables[0].Rows[0]["chk_mail_account"].ToString();
                 Properties.Settings.Default.chk_tyakushin_mail = ds.Tables[0].Rows[0]["chk_tyakushin_mail"].ToString();
 
-                String dt = ds.Tables[0].Rows[0]["top_most"].ToString();
-                if (dt == "ON")
+                String top_most = ds.Tables[0].Rows[0]["top_most"].ToString();
+                if (top_most == "ON")
                 {
                     Properties.Settings.Default.top_most = "ON";
                 }
@@ -3935,8 +3935,8 @@ namespace Hikari_Denwa_CTI_Client
                 Properties.Settings.Default.IMAP4_AccountNM = ds.Tables[0].Rows[0]["IMAP4_AccountNM"].ToString();
                 Properties.Settings.Default.Recv_Poring = ds.Tables[0].Rows[0]["RecvPoring"].ToString();
 
-                String dt2 = ds.Tables[0].Rows[0]["RecvPoringFlag"].ToString();
-                if (dt2 == "1")
+                String recv_poring_flag = ds.Tables[0].Rows[0]["RecvPoringFlag"].ToString();
+                if (recv_poring_flag == "1")
                 {
                     Properties.Settings.Default.Recv_Poring_Flag = "ON";
                 }

@@ -443,9 +443,9 @@ namespace Hikari_Denwa_CTI_Client
                 this.pdf_path_2 = "";
                 this.s_pdf_path_2 = "";
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                Logs_MessageBox.Show(msg.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -511,9 +511,9 @@ namespace Hikari_Denwa_CTI_Client
                 File.Copy(pdf_path, f.FileName, true);
                 Logs_MessageBox.Show("PDFをダウンロードしました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                Logs_MessageBox.Show(msg.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -558,7 +558,7 @@ namespace Hikari_Denwa_CTI_Client
                 this.s_pdf_path_3 = save_pdf_path;
 
                 // Keep the current directory so it can be put back after Ghostscript runs.
-                string str1 = System.Environment.CurrentDirectory;
+                string cpath = System.Environment.CurrentDirectory;
                 // Ghostscript is given relative names below, so the working directory must be the
                 // AppData folder for input and output to land beside the saved copy.
                 System.Environment.CurrentDirectory = pdf_path_last;
@@ -577,12 +577,12 @@ namespace Hikari_Denwa_CTI_Client
                 }
                 finally
                 {
-                    Environment.CurrentDirectory = str1;
+                    Environment.CurrentDirectory = cpath;
                 }
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                Logs_MessageBox.Show(msg.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -608,9 +608,9 @@ namespace Hikari_Denwa_CTI_Client
                 this.pdf_path_3 = "";
                 this.s_pdf_path_3 = "";
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                Logs_MessageBox.Show(msg.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -669,9 +669,9 @@ namespace Hikari_Denwa_CTI_Client
                 File.Copy(pdf_path, f.FileName, true);
                 Logs_MessageBox.Show("PDFをダウンロードしました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                Logs_MessageBox.Show(msg.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -714,9 +714,9 @@ namespace Hikari_Denwa_CTI_Client
                 // form.
                 Process p = System.Diagnostics.Process.Start(pdf_path);
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                Logs_MessageBox.Show(msg.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -754,9 +754,9 @@ namespace Hikari_Denwa_CTI_Client
                 // An unresolvable path throws here and is shown by the catch below.
                 Process p = System.Diagnostics.Process.Start(pdf_path);
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                Logs_MessageBox.Show(msg.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -793,9 +793,9 @@ namespace Hikari_Denwa_CTI_Client
                 }
                 Process p = System.Diagnostics.Process.Start(pdf_path);
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                Logs_MessageBox.Show(msg.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>

@@ -40,26 +40,26 @@ namespace Hikari_Denwa_CTI_Client
             {
                 // An empty polling value is replaced with the text "NULL". It is written with mode
                 // 2, where "NULL" does not parse as a number, so the column receives SQL null.
-                string strglflg = "";
+                string recv_poring = "";
                 if (string.IsNullOrEmpty(Properties.Settings.Default.Recv_Poring))
                 {
-                    strglflg = "NULL";
+                    recv_poring = "NULL";
                 }
                 else
                 {
-                    strglflg = Properties.Settings.Default.Recv_Poring;
+                    recv_poring = Properties.Settings.Default.Recv_Poring;
                 }
-                string bl_flg = "";
+                string recv_poring_flag = "";
 
                 // Only the exact text "ON" maps to 1. Any other value, including "on" or an empty
                 // string, is stored as 0.
                 if (Properties.Settings.Default.Recv_Poring_Flag == "ON")
                 {
-                    bl_flg = "1";
+                    recv_poring_flag = "1";
                 }
                 else
                 {
-                    bl_flg = "0";
+                    recv_poring_flag = "0";
                 }
 
                 // Each value goes through sql_atai, which adds quotes or returns null. The second
@@ -155,9 +155,9 @@ namespace Hikari_Denwa_CTI_Client
                     "," +
                     "\r\nIMAP4_AccountNM = " + sql_atai(Properties.Settings.Default.IMAP4_AccountNM, 1) +
                     "," +
-                    "\r\nRecvPoring = " + sql_atai(strglflg, 2) +
+                    "\r\nRecvPoring = " + sql_atai(recv_poring, 2) +
                     "," +
-                    "\r\nRecvPoringFlag = " + sql_atai(bl_flg, 1) +
+                    "\r\nRecvPoringFlag = " + sql_atai(recv_poring_flag, 1) +
                     "," +
                     "\r\nTsuuchi1 = " + sql_atai(Properties.Settings.Default.Tsuuchi1, 1) +
                     "," +
