@@ -1119,7 +1119,7 @@ namespace Hikari_Denwa_CTI_Client
                         break;
                     case 4:
                         DateTime dt = DateTime.Parse(atai.ToString());
-                        field = "'" + dt.ToShortDateString().ToString() + "'";
+                        field = "'" + dt.ToShortDateString() + "'";
                         break;
                     default:
                         field = "'" + atai.ToString() + "'";
@@ -1294,7 +1294,7 @@ namespace Hikari_Denwa_CTI_Client
                     }
 
                     p.StartInfo.Arguments = receive_text.Replace("\r\n", " ").Replace("日時: ", "").Replace("着信: ", "").Replace("自局: ", "").Replace("  ", "");
-                    bool result = p.Start();
+                    p.Start();
                 }
                 catch (Exception ex)
                 {
@@ -1757,7 +1757,7 @@ namespace Hikari_Denwa_CTI_Client
                     Monitor.Exit(thisLock_mail);
                 }
             }
-            catch (MyExitException ex)
+            catch (MyExitException)
             {
             }
             // 内部データベース
@@ -1826,7 +1826,7 @@ namespace Hikari_Denwa_CTI_Client
                     Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }));
             }
-            catch (MailKit.ProtocolException ex)
+            catch (MailKit.ProtocolException)
             {
             }
             catch (MailKit.ServiceNotAuthenticatedException ex)
@@ -1964,8 +1964,6 @@ namespace Hikari_Denwa_CTI_Client
         // メールログをＤＢに保存する
         private int Hozon_to_DB_mail_rireki(string sxm, string rxm, string uid, DateTime mail_date, string kbn, string kenmei, string mail_box)
         {
-            int ret = 0;
-
             try
             {
                 // メールの送受信日時をフォーマットする
@@ -1985,7 +1983,7 @@ namespace Hikari_Denwa_CTI_Client
                 // 送受信アドレスが顧客のアドレスではないのでとばす処理
                 if (String.IsNullOrEmpty(id))
                 {
-                    return ret = 0;
+                    return 0;
                 }
 
                 // idが同じデータがないか探す
@@ -1993,7 +1991,7 @@ namespace Hikari_Denwa_CTI_Client
                 if (count < 0)
                 {
                     Cursor.Current = Cursors.Default;
-                    return ret = -1;
+                    return -1;
                 }
                 else if (count == 0)
                 {
@@ -2001,7 +1999,7 @@ namespace Hikari_Denwa_CTI_Client
                     if (!insert_mail_rireki_db(id, sxm, rxm, uid, jisseki_bi, kbn, kenmei, mail_box))
                     {
                         Cursor.Current = Cursors.Default;
-                        return ret = -1;
+                        return -1;
                     }
                 }
                 else
@@ -2010,10 +2008,10 @@ namespace Hikari_Denwa_CTI_Client
                     if (!update_mail_rireki_db(id, sxm, rxm, uid, jisseki_bi, kbn, kenmei, mail_box))
                     {
                         Cursor.Current = Cursors.Default;
-                        return ret = -1;
+                        return -1;
                     }
                 }
-                return ret = 1;
+                return 1;
             }
             catch (Exception ex)
             {
@@ -2021,7 +2019,7 @@ namespace Hikari_Denwa_CTI_Client
                 {
                     Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }));
-                return ret = -1;
+                return -1;
             }
         }
 
@@ -2311,7 +2309,6 @@ namespace Hikari_Denwa_CTI_Client
             foreach (var uid in uids)
             {
                 var message = folder.GetMessage(uid);
-                var buf = message.Date;
 
                 if (message.To.Count < 1)
                 {
@@ -3456,11 +3453,8 @@ namespace Hikari_Denwa_CTI_Client
 
                     if (recsize != 0)
                     {
-                        byte[] sjisFileData = new byte[recsize];
-                        for (int i = 0; i < recsize; i++)
-                            sjisFileData[i] = byt[i];
                         char[] uniChars = new char[ecSjis.GetMaxCharCount(recsize)];
-                        string text = new string(uniChars, 0, sjisDecoder.GetChars(sjisFileData, 0, recsize, uniChars, 0));
+                        string text = new string(uniChars, 0, sjisDecoder.GetChars(byt, 0, recsize, uniChars, 0));
 
                         this.textBoxWrite.Invoke(hReadText, text); 	// 受信データ表示
                     }
@@ -3530,11 +3524,8 @@ namespace Hikari_Denwa_CTI_Client
 
                     if (recsize != 0)
                     {
-                        byte[] sjisFileData = new byte[recsize];
-                        for (int i = 0; i < recsize; i++)
-                            sjisFileData[i] = byt[i];
                         char[] uniChars = new char[ecSjis.GetMaxCharCount(recsize)];
-                        string text = new string(uniChars, 0, sjisDecoder.GetChars(sjisFileData, 0, recsize, uniChars, 0));
+                        string text = new string(uniChars, 0, sjisDecoder.GetChars(byt, 0, recsize, uniChars, 0));
 
                         this.textBoxWrite.Invoke(hReadText, text); 	// 受信データ表示
                     }

@@ -37,17 +37,13 @@ namespace Hikari_Denwa_CTI_Client
         public int exec_nonquery(String sql)
         {
             // INSERT/UPDATE/DELETE SQLを発行する
-            int R = proxy.exec_nonquery(sql);
-
-            return (R);
+            return proxy.exec_nonquery(sql);
         }
 
         public DataTable query(String sql)
         {
             // SelectSQLを発行する
-            FileManagerServiceReference.Responce_DB Select_DB_Result = proxy.get_DataTable_from_select_DB(sql);
-            DataTable Select_DB_Result_DataTable = Select_DB_Result.Data_Table;
-            return (Select_DB_Result_DataTable);
+            return proxy.get_DataTable_from_select_DB(sql).Data_Table;
         }
 
         public void close()

@@ -111,7 +111,6 @@ namespace Hikari_Denwa_CTI_Client
         }
 
         string sql_s = "";
-        sql_s = "";
         sql_s += "UPDATE m_kokyaku SET" + "\r\n";
         sql_s += "name = " + sql_atai(this.txt_name.Text, 1) + ",\r\n";
         sql_s += "name_kana = " + sql_atai(this.txt_name_kana.Text, 1) + ",\r\n";
@@ -148,9 +147,9 @@ namespace Hikari_Denwa_CTI_Client
         sql_s += "WHERE id = " + sql_atai(this.txt_id.Text, 2) + "\r\n";
 
         CtiServerDB db = new CtiServerDB();
-        if ((db.proxy != null)) {
+        if (db.proxy != null) {
           try {
-            int ss = db.exec_nonquery(sql_s);
+            db.exec_nonquery(sql_s);
           } finally {
             db.close();
           }
@@ -175,7 +174,7 @@ namespace Hikari_Denwa_CTI_Client
         string sql_s = "DELETE FROM m_kokyaku WHERE id = " + sql_atai(this.txt_id.Text, 2);
 
         CtiServerDB db = new CtiServerDB();
-        if ((db.proxy != null)) {
+        if (db.proxy != null) {
           try {
             db.exec_nonquery(sql_s);
           } finally {
@@ -211,15 +210,15 @@ namespace Hikari_Denwa_CTI_Client
         sql_s += "naiyou," + "\r\n";
         sql_s += "status" + "\r\n";
         sql_s += ") VALUES (" + "\r\n";
-        sql_s += "" + sql_atai(id, 2) + "," + "\r\n";
-        sql_s += "" + sql_atai(taiou_bi, 1) + "," + "\r\n";
-        sql_s += "" + sql_atai(kenmei, 1) + "," + "\r\n";
-        sql_s += "" + sql_atai(naiyou, 1) + "," + "\r\n";
-        sql_s += "" + sql_atai(sts, 1) + "" + "\r\n";
+        sql_s += sql_atai(id, 2) + "," + "\r\n";
+        sql_s += sql_atai(taiou_bi, 1) + "," + "\r\n";
+        sql_s += sql_atai(kenmei, 1) + "," + "\r\n";
+        sql_s += sql_atai(naiyou, 1) + "," + "\r\n";
+        sql_s += sql_atai(sts, 1) + "\r\n";
         sql_s += ")" + "\r\n";
 
         CtiServerDB db = new CtiServerDB();
-        if ((db.proxy != null)) {
+        if (db.proxy != null) {
           try {
             db.exec_nonquery(sql_s);
           } finally {
@@ -250,11 +249,11 @@ namespace Hikari_Denwa_CTI_Client
         string sql_s = "UPDATE taiou_rireki SET" + "\r\n";
         sql_s += "kenmei = " + sql_atai(kenmei, 1) + "," + "\r\n";
         sql_s += "naiyou = " + sql_atai(naiyou, 1) + "," + "\r\n";
-        sql_s += "status = " + sql_atai(sts, 1) + "" + "\r\n";
+        sql_s += "status = " + sql_atai(sts, 1) + "\r\n";
         sql_s += "WHERE id = " + sql_atai(id, 2) + " AND taiou_bi = " + sql_atai(taiou_bi, 1);
 
         CtiServerDB db = new CtiServerDB();
-        if ((db.proxy != null)) {
+        if (db.proxy != null) {
           try {
             db.exec_nonquery(sql_s);
           } finally {
@@ -279,11 +278,11 @@ namespace Hikari_Denwa_CTI_Client
     {
       bool functionReturnValue = false;
       try {
-        if ((dl == null)) {
+        if (dl == null) {
           string sql_s = "DELETE FROM taiou_rireki WHERE id = " + sql_atai(id, 2);
 
           CtiServerDB db1 = new CtiServerDB();
-          if ((db1.proxy != null)) {
+          if (db1.proxy != null) {
             try {
               db1.exec_nonquery(sql_s);
             } finally {
@@ -298,7 +297,7 @@ namespace Hikari_Denwa_CTI_Client
             string sql_s = "DELETE FROM taiou_rireki WHERE id = " + sql_atai(id, 2) + " AND taiou_bi = " + sql_atai(taiou_bi, 1);
 
             CtiServerDB db2 = new CtiServerDB();
-            if ((db2.proxy != null)) {
+            if (db2.proxy != null) {
               try {
                 db2.exec_nonquery(sql_s);
               } finally {
@@ -331,7 +330,7 @@ namespace Hikari_Denwa_CTI_Client
         }
 
         CtiServerDB db = new CtiServerDB();
-        if ((db.proxy != null)) {
+        if (db.proxy != null) {
           try {
             db.exec_nonquery(sql_s);
           } finally {
@@ -615,11 +614,11 @@ namespace Hikari_Denwa_CTI_Client
 
         proxy.Close();
 
-        return (true);
+        return true;
 
       } catch (Exception ex) {
         Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        return (false);
+        return false;
       } finally {
         // ファクトリーを閉じる（途中で失敗したときは、開いたままのチャネルも）
         if (cf != null) cf.Abort();
@@ -693,11 +692,11 @@ namespace Hikari_Denwa_CTI_Client
 
         proxy.Close();
 
-        return (true);
+        return true;
 
       } catch (Exception ex) {
         Logs_MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        return (false);
+        return false;
       } finally {
         // ファクトリーを閉じる（途中で失敗したときは、開いたままのチャネルも）
         if (cf != null) cf.Abort();
@@ -836,7 +835,6 @@ namespace Hikari_Denwa_CTI_Client
           System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
           return;
         }
-        string file_nam2 = dlg.FileName;
         dlg.Dispose();
 
         // ＰＤＦファイルをダウンロードする

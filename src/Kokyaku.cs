@@ -502,7 +502,6 @@ namespace Hikari_Denwa_CTI_Client
                     Cursor.Current = Cursors.Default;
                     return;
                 }
-                string save_path = f.FileName;
                 f.Dispose();
 
                 // The overwrite flag is true, so an existing file at the chosen path is replaced
@@ -662,7 +661,6 @@ namespace Hikari_Denwa_CTI_Client
                     Cursor.Current = Cursors.Default;
                     return;
                 }
-                string save_path = f.FileName;
                 f.Dispose();
 
                 // Replaces any existing file at the chosen path.
@@ -712,7 +710,7 @@ namespace Hikari_Denwa_CTI_Client
                 }
                 // The returned process is not waited on. The viewer runs independently of this
                 // form.
-                Process p = System.Diagnostics.Process.Start(pdf_path);
+                System.Diagnostics.Process.Start(pdf_path);
             }
             catch (Exception ex)
             {
@@ -752,7 +750,7 @@ namespace Hikari_Denwa_CTI_Client
                     }
                 }
                 // An unresolvable path throws here and is shown by the catch below.
-                Process p = System.Diagnostics.Process.Start(pdf_path);
+                System.Diagnostics.Process.Start(pdf_path);
             }
             catch (Exception ex)
             {
@@ -791,7 +789,7 @@ namespace Hikari_Denwa_CTI_Client
                         }
                     }
                 }
-                Process p = System.Diagnostics.Process.Start(pdf_path);
+                System.Diagnostics.Process.Start(pdf_path);
             }
             catch (Exception ex)
             {

@@ -340,8 +340,7 @@ namespace Hikari_Denwa_CTI_Client
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     //OKボタンがクリックされたとき　ファイル名を表示する 
-                    string fname = dialog.FileName;
-                    txt_wav_fname.Text = fname;
+                    txt_wav_fname.Text = dialog.FileName;
                 }
                 dialog.Dispose();
             }
@@ -394,7 +393,7 @@ namespace Hikari_Denwa_CTI_Client
                     DateTime retSTRDate = DateTime.Parse(atai.ToString());
                     // The short date string follows the current culture, so the stored text
                     // depends on the machine's regional settings.
-                    retSTR = "'" + retSTRDate.ToShortDateString().ToString() + "'";
+                    retSTR = "'" + retSTRDate.ToShortDateString() + "'";
                     break;
                 default:
                     retSTR = "'" + atai.ToString().Replace("'", "''") + "'";

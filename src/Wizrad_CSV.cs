@@ -24,7 +24,7 @@ namespace Hikari_Denwa_CTI_Client
 
         private void btn_sansyou_Click(object sender, EventArgs e)
         {
-            FileDialog dlg = rbtn_import.Checked ? (FileDialog)new OpenFileDialog() : new SaveFileDialog();
+            FileDialog dlg = rbtn_import.Checked ? new OpenFileDialog() : new SaveFileDialog();
             dlg.Filter = "CSVファイル|*.csv|すべてのファイル|*.*";
             dlg.FileName = txt_file_path.Text;
             if (dlg.ShowDialog() == DialogResult.OK)
