@@ -23,7 +23,7 @@ namespace Hikari_Denwa_CTI_Client
                 // DBアクセスWCF初期設定
                 var DBaccessEndpointAddress = new EndpointAddress("http://" + Settings.Default.cti_svr_addr + ":54215/nsFileManagerServiceLibrary.FileManagerServiceLibrary");
                 var DBaccessBasicHttpBinding = new BasicHttpBinding();
-                DBaccessBasicHttpBinding.MaxReceivedMessageSize = 2147483647;
+                DBaccessBasicHttpBinding.MaxReceivedMessageSize = Int32.MaxValue;
                 DBaccessBasicHttpBinding.SendTimeout = TimeSpan.Parse("00:10:00");
                 DBaccessBasicHttpBinding.TransferMode = TransferMode.Streamed;
                 proxy = ChannelFactory<FileManagerServiceReference.IFileManagerServiceLibraryChannel>.CreateChannel(DBaccessBasicHttpBinding, DBaccessEndpointAddress);
