@@ -126,7 +126,6 @@ namespace Hikari_Denwa_CTI_Client
         bool thread_mail_abort = false;
 
         private delegate void dlgWriteText(string text);
-        private delegate void dlgMydelegate();
         private class MyException : Exception
         {
             public MyException()
@@ -3463,7 +3462,7 @@ namespace Hikari_Denwa_CTI_Client
                         textBoxLog.BeginInvoke(
                             new dlgWriteText(WriteLog),
                             new object[] { "クライアントが切断されました。" });
-                        this.BeginInvoke(new dlgMydelegate(RestartServer));
+                        this.BeginInvoke(new MethodInvoker(RestartServer));
                         break;
                     }
                 }
@@ -3476,7 +3475,7 @@ namespace Hikari_Denwa_CTI_Client
                     this.disp_ExceptionError(ex);
 
                     butStart.BeginInvoke(
-                        new dlgMydelegate(StartSock));              // 再接続処理  
+                        new MethodInvoker(StartSock));              // 再接続処理  
                     break;
                 }
             }
@@ -3536,7 +3535,7 @@ namespace Hikari_Denwa_CTI_Client
                                 new object[] { "CTIサーバーから切断されました。" });
 
                         butStart.BeginInvoke(
-                            new dlgMydelegate(StopSock));           // 切断処理  
+                            new MethodInvoker(StopSock));           // 切断処理  
 
                         break;
                     }
@@ -3555,7 +3554,7 @@ namespace Hikari_Denwa_CTI_Client
                         // エラー内容を出力
                         this.disp_ExceptionError(ex);
                         butStart.BeginInvoke(
-                        new dlgMydelegate(StopSock));              // 切断処理  
+                        new MethodInvoker(StopSock));              // 切断処理  
                     }
                     break;
                 }
