@@ -166,7 +166,7 @@ namespace Hikari_Denwa_CTI_Client
                 {
                     if (tegaki_name[i].Text != "" && File.Exists(local_file("tegaki", tegaki_name[i].Text)))
                     {
-                        using (Image img = Image.FromFile(local_file("tegaki", tegaki_name[i].Text)))
+                        using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(local_file("tegaki", tegaki_name[i].Text)))))
                         using (Graphics g = Graphics.FromImage(tegaki[i].Image)) g.DrawImage(img, 0, 0);
                     }
                 }

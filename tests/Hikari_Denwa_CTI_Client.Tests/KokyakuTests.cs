@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -128,6 +130,36 @@ namespace Hikari_Denwa_CTI_Client.Tests
                 }, Harness.Press("OK"));
                 Assert.Equal("見積を送付/完了", after_update);
                 Assert.Equal(0, server.Query("SELECT * FROM taiou_rireki").Rows.Count);
+            }
+        }
+
+        // 同期でデータフォルダの tegaki に届いた手書きメモは、顧客を選ぶと描かれ、対応履歴も並ぶ
+        [Fact]
+        public void Synced_handwritten_memo_is_drawn_and_history_listed()
+        {
+            Harness.Fresh();
+            using (global::CtiServer.CtiServer server = Harness.Server())
+            {
+                server.Exec("INSERT INTO m_kokyaku (id, name, tegakimemo1) VALUES (1, '手書きの顧客', '1_1.bmp')");
+                server.Exec("INSERT INTO taiou_rireki (id, taiou_bi, kenmei) VALUES (1, '2026/01/01 10:00:00', '問い合わせ')");
+                using (Bitmap memo = new Bitmap(225, 110))
+                {
+                    using (Graphics g = Graphics.FromImage(memo)) { g.Clear(Color.White); g.FillRectangle(Brushes.Black, 10, 10, 20, 20); }
+                    memo.Save(Path.Combine(Harness.Documents, "tegaki", "1_1.bmp"), ImageFormat.Bmp);
+                }
+                float brightness = 1;
+                int history = 0;
+                Open_kokyaku(server, f =>
+                {
+                    Kokyaku k = (Kokyaku)f;
+                    Select(k, "dgv_kokyaku", 0);
+                    brightness = ((Bitmap)k.pic_tegaki_1.Image).GetPixel(20, 20).GetBrightness();
+                    history = k.dgv_taiou.Rows.Count;
+                    Harness.Press("閉じる")(f);
+                }, Harness.Press("OK"));
+                Assert.True(brightness < 0.5f);
+                Assert.Equal(1, history);
+                Assert.DoesNotContain(Harness.Messages, m => m.StartsWith("エラー : "));
             }
         }
 
